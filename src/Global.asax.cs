@@ -15,6 +15,10 @@ namespace GridClientBinding
             RegisterRoutes(RouteTable.Routes);
         }
 
-
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            routes.MapRoute("Default", "{controller}/{action}/{id}",
+                new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+        }
     }
 }

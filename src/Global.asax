@@ -1,0 +1,1 @@
+<%@ Application Inherits="GridClientBinding.MvcApplication" Language="C#" %>
